@@ -1005,6 +1005,835 @@ namespace MessagePack
                             formatterResolver.GetFormatterWithVerify<global::System.Guid>().Serialize(ref writer, value.ShellId, options);
                             formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Data, options);
                         }
+
+                        public global::EltaRex.Shared.Messages.ShellOutput Deserialize(ref MessagePackReader reader, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (reader.TryReadNil())
+                            {
+                                return null;
+                            }
+
+                            options.Security.DepthStep(ref reader);
+                            var formatterResolver = options.Resolver;
+                            var length = reader.ReadArrayHeader();
+                            var result = new global::EltaRex.Shared.Messages.ShellOutput();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 0:
+                                        result.ShellId = formatterResolver.GetFormatterWithVerify<global::System.Guid>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 1:
+                                        result.Data = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return result;
+                        }
+                    }
+
+                    /// <summary>
+                    /// Encodes ShellStart as a 4-element array: 0 DeviceId, 1 ShellId, 2 Shell, 3
+                    /// TechnicianName.
+                    /// </summary>
+                    internal sealed class ShellStartFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::EltaRex.Shared.Messages.ShellStart>
+                    {
+
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.ShellStart value, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            var formatterResolver = options.Resolver;
+                            writer.WriteArrayHeader(4);
+                            formatterResolver.GetFormatterWithVerify<global::System.Guid>().Serialize(ref writer, value.DeviceId, options);
+                            formatterResolver.GetFormatterWithVerify<global::System.Guid>().Serialize(ref writer, value.ShellId, options);
+                            formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Shell, options);
+                            formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.TechnicianName, options);
+                        }
+
+                        public global::EltaRex.Shared.Messages.ShellStart Deserialize(ref MessagePackReader reader, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (reader.TryReadNil())
+                            {
+                                return null;
+                            }
+
+                            options.Security.DepthStep(ref reader);
+                            var formatterResolver = options.Resolver;
+                            var length = reader.ReadArrayHeader();
+                            var result = new global::EltaRex.Shared.Messages.ShellStart();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 0:
+                                        result.DeviceId = formatterResolver.GetFormatterWithVerify<global::System.Guid>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 1:
+                                        result.ShellId = formatterResolver.GetFormatterWithVerify<global::System.Guid>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 2:
+                                        result.Shell = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 3:
+                                        result.TechnicianName = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return result;
+                        }
+                    }
+
+                    /// <summary>
+                    /// Encodes StorageDrive as a 5-element array: 0 Name, 1 Label, 2 MediaType, 3
+                    /// TotalBytes, 4 Health.
+                    /// </summary>
+                    internal sealed class StorageDriveFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::EltaRex.Shared.Messages.StorageDrive>
+                    {
+
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.StorageDrive value, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            var formatterResolver = options.Resolver;
+                            writer.WriteArrayHeader(5);
+                            formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Name, options);
+                            formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Label, options);
+                            formatterResolver.GetFormatterWithVerify<global::EltaRex.Shared.Models.DriveMediaType>().Serialize(ref writer, value.MediaType, options);
+                            writer.Write(value.TotalBytes);
+                            formatterResolver.GetFormatterWithVerify<global::EltaRex.Shared.Models.DriveHealth>().Serialize(ref writer, value.Health, options);
+                        }
+
+                        public global::EltaRex.Shared.Messages.StorageDrive Deserialize(ref MessagePackReader reader, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (reader.TryReadNil())
+                            {
+                                return null;
+                            }
+
+                            options.Security.DepthStep(ref reader);
+                            var formatterResolver = options.Resolver;
+                            var length = reader.ReadArrayHeader();
+                            var result = new global::EltaRex.Shared.Messages.StorageDrive();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 0:
+                                        result.Name = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 1:
+                                        result.Label = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 2:
+                                        result.MediaType = formatterResolver.GetFormatterWithVerify<global::EltaRex.Shared.Models.DriveMediaType>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 3:
+                                        result.TotalBytes = reader.ReadInt64();
+                                        continue;
+                                    case 4:
+                                        result.Health = formatterResolver.GetFormatterWithVerify<global::EltaRex.Shared.Models.DriveHealth>().Deserialize(ref reader, options);
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return result;
+                        }
+                    }
+
+                    /// <summary>
+                    /// Encodes SystemSpecs as a 4-element array: 0 Processor, 1 TotalMemoryBytes, 2
+                    /// Drives, 3 PhysicalDisks.
+                    /// </summary>
+                    internal sealed class SystemSpecsFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::EltaRex.Shared.Messages.SystemSpecs>
+                    {
+
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.SystemSpecs value, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            var formatterResolver = options.Resolver;
+                            writer.WriteArrayHeader(4);
+                            formatterResolver.GetFormatterWithVerify<global::EltaRex.Shared.Messages.ProcessorInfo>().Serialize(ref writer, value.Processor, options);
+                            writer.Write(value.TotalMemoryBytes);
+                            formatterResolver.GetFormatterWithVerify<global::System.Collections.Generic.List<global::EltaRex.Shared.Messages.StorageDrive>>().Serialize(ref writer, value.Drives, options);
+                            formatterResolver.GetFormatterWithVerify<global::System.Collections.Generic.List<global::EltaRex.Shared.Messages.PhysicalDiskInfo>>().Serialize(ref writer, value.PhysicalDisks, options);
+                        }
+
+                        public global::EltaRex.Shared.Messages.SystemSpecs Deserialize(ref MessagePackReader reader, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (reader.TryReadNil())
+                            {
+                                return null;
+                            }
+
+                            options.Security.DepthStep(ref reader);
+                            var formatterResolver = options.Resolver;
+                            var length = reader.ReadArrayHeader();
+                            var result = new global::EltaRex.Shared.Messages.SystemSpecs();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 0:
+                                        result.Processor = formatterResolver.GetFormatterWithVerify<global::EltaRex.Shared.Messages.ProcessorInfo>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 1:
+                                        result.TotalMemoryBytes = reader.ReadInt64();
+                                        continue;
+                                    case 2:
+                                        result.Drives = formatterResolver.GetFormatterWithVerify<global::System.Collections.Generic.List<global::EltaRex.Shared.Messages.StorageDrive>>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 3:
+                                        result.PhysicalDisks = formatterResolver.GetFormatterWithVerify<global::System.Collections.Generic.List<global::EltaRex.Shared.Messages.PhysicalDiskInfo>>().Deserialize(ref reader, options);
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return result;
+                        }
+                    }
+
+                    /// <summary>
+                    /// Encodes TechnicianAccount as a 5-element array: 0 Username, 1 DisplayName, 2
+                    /// JobTitle, 3 Role, 4 Active.
+                    /// </summary>
+                    internal sealed class TechnicianAccountFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::EltaRex.Shared.Messages.TechnicianAccount>
+                    {
+
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.TechnicianAccount value, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            var formatterResolver = options.Resolver;
+                            writer.WriteArrayHeader(5);
+                            formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Username, options);
+                            formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.DisplayName, options);
+                            formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.JobTitle, options);
+                            formatterResolver.GetFormatterWithVerify<global::EltaRex.Shared.Models.TechnicianRole>().Serialize(ref writer, value.Role, options);
+                            writer.Write(value.Active);
+                        }
+
+                        public global::EltaRex.Shared.Messages.TechnicianAccount Deserialize(ref MessagePackReader reader, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (reader.TryReadNil())
+                            {
+                                return null;
+                            }
+
+                            options.Security.DepthStep(ref reader);
+                            var formatterResolver = options.Resolver;
+                            var length = reader.ReadArrayHeader();
+                            var result = new global::EltaRex.Shared.Messages.TechnicianAccount();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 0:
+                                        result.Username = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 1:
+                                        result.DisplayName = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 2:
+                                        result.JobTitle = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 3:
+                                        result.Role = formatterResolver.GetFormatterWithVerify<global::EltaRex.Shared.Models.TechnicianRole>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 4:
+                                        result.Active = reader.ReadBoolean();
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return result;
+                        }
+                    }
+
+                    /// <summary>
+                    /// Encodes TpmInfo as a 3-element array: 0 Present, 1 Enabled, 2 SpecVersion.
+                    /// </summary>
+                    internal sealed class TpmInfoFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::EltaRex.Shared.Messages.TpmInfo>
+                    {
+
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.TpmInfo value, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            var formatterResolver = options.Resolver;
+                            writer.WriteArrayHeader(3);
+                            writer.Write(value.Present);
+                            formatterResolver.GetFormatterWithVerify<global::EltaRex.Shared.Messages.TriState>().Serialize(ref writer, value.Enabled, options);
+                            formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.SpecVersion, options);
+                        }
+
+                        public global::EltaRex.Shared.Messages.TpmInfo Deserialize(ref MessagePackReader reader, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (reader.TryReadNil())
+                            {
+                                return null;
+                            }
+
+                            options.Security.DepthStep(ref reader);
+                            var formatterResolver = options.Resolver;
+                            var length = reader.ReadArrayHeader();
+                            var result = new global::EltaRex.Shared.Messages.TpmInfo();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 0:
+                                        result.Present = reader.ReadBoolean();
+                                        continue;
+                                    case 1:
+                                        result.Enabled = formatterResolver.GetFormatterWithVerify<global::EltaRex.Shared.Messages.TriState>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 2:
+                                        result.SpecVersion = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return result;
+                        }
+                    }
+
+                    /// <summary>
+                    /// Encodes TriggerAppUpdate as a 1-element array: 0 Component.
+                    /// </summary>
+                    internal sealed class TriggerAppUpdateFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::EltaRex.Shared.Messages.TriggerAppUpdate>
+                    {
+
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.TriggerAppUpdate value, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            var formatterResolver = options.Resolver;
+                            writer.WriteArrayHeader(1);
+                            formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Component, options);
+                        }
+
+                        public global::EltaRex.Shared.Messages.TriggerAppUpdate Deserialize(ref MessagePackReader reader, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (reader.TryReadNil())
+                            {
+                                return null;
+                            }
+
+                            options.Security.DepthStep(ref reader);
+                            var formatterResolver = options.Resolver;
+                            var length = reader.ReadArrayHeader();
+                            var result = new global::EltaRex.Shared.Messages.TriggerAppUpdate();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 0:
+                                        result.Component = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return result;
+                        }
+                    }
+
+                    /// <summary>
+                    /// Encodes UpdateAgentNow as a 1-element array: 0 DeviceId.
+                    /// </summary>
+                    internal sealed class UpdateAgentNowFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::EltaRex.Shared.Messages.UpdateAgentNow>
+                    {
+
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.UpdateAgentNow value, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            var formatterResolver = options.Resolver;
+                            writer.WriteArrayHeader(1);
+                            formatterResolver.GetFormatterWithVerify<global::System.Guid>().Serialize(ref writer, value.DeviceId, options);
+                        }
+
+                        public global::EltaRex.Shared.Messages.UpdateAgentNow Deserialize(ref MessagePackReader reader, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (reader.TryReadNil())
+                            {
+                                return null;
+                            }
+
+                            options.Security.DepthStep(ref reader);
+                            var formatterResolver = options.Resolver;
+                            var length = reader.ReadArrayHeader();
+                            var result = new global::EltaRex.Shared.Messages.UpdateAgentNow();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 0:
+                                        result.DeviceId = formatterResolver.GetFormatterWithVerify<global::System.Guid>().Deserialize(ref reader, options);
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return result;
+                        }
+                    }
+
+                    /// <summary>
+                    /// Encodes UpdateAvailable as a 5-element array: 0 Component, 1 LatestVersion,
+                    /// 2 IsNewer, 3 Size, 4 Sha256.
+                    /// </summary>
+                    internal sealed class UpdateAvailableFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::EltaRex.Shared.Messages.UpdateAvailable>
+                    {
+
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.UpdateAvailable value, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            var formatterResolver = options.Resolver;
+                            writer.WriteArrayHeader(5);
+                            formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Component, options);
+                            formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.LatestVersion, options);
+                            writer.Write(value.IsNewer);
+                            writer.Write(value.Size);
+                            formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Sha256, options);
+                        }
+
+                        public global::EltaRex.Shared.Messages.UpdateAvailable Deserialize(ref MessagePackReader reader, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (reader.TryReadNil())
+                            {
+                                return null;
+                            }
+
+                            options.Security.DepthStep(ref reader);
+                            var formatterResolver = options.Resolver;
+                            var length = reader.ReadArrayHeader();
+                            var result = new global::EltaRex.Shared.Messages.UpdateAvailable();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 0:
+                                        result.Component = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 1:
+                                        result.LatestVersion = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 2:
+                                        result.IsNewer = reader.ReadBoolean();
+                                        continue;
+                                    case 3:
+                                        result.Size = reader.ReadInt64();
+                                        continue;
+                                    case 4:
+                                        result.Sha256 = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return result;
+                        }
+                    }
+
+                    /// <summary>
+                    /// Encodes UpdateCheck as a 2-element array: 0 Component, 1 CurrentVersion.
+                    /// </summary>
+                    internal sealed class UpdateCheckFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::EltaRex.Shared.Messages.UpdateCheck>
+                    {
+
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.UpdateCheck value, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            var formatterResolver = options.Resolver;
+                            writer.WriteArrayHeader(2);
+                            formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Component, options);
+                            formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.CurrentVersion, options);
+                        }
+
+                        public global::EltaRex.Shared.Messages.UpdateCheck Deserialize(ref MessagePackReader reader, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (reader.TryReadNil())
+                            {
+                                return null;
+                            }
+
+                            options.Security.DepthStep(ref reader);
+                            var formatterResolver = options.Resolver;
+                            var length = reader.ReadArrayHeader();
+                            var result = new global::EltaRex.Shared.Messages.UpdateCheck();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 0:
+                                        result.Component = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 1:
+                                        result.CurrentVersion = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return result;
+                        }
+                    }
+
+                    /// <summary>
+                    /// Encodes UpdateChunk as a 5-element array: 0 Component, 1 Offset, 2 Data, 3
+                    /// IsLast, 4 LatestVersion.
+                    /// </summary>
+                    internal sealed class UpdateChunkFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::EltaRex.Shared.Messages.UpdateChunk>
+                    {
+
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.UpdateChunk value, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            var formatterResolver = options.Resolver;
+                            writer.WriteArrayHeader(5);
+                            formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Component, options);
+                            writer.Write(value.Offset);
+                            writer.Write(value.Data);
+                            writer.Write(value.IsLast);
+                            formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.LatestVersion, options);
+                        }
+
+                        public global::EltaRex.Shared.Messages.UpdateChunk Deserialize(ref MessagePackReader reader, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (reader.TryReadNil())
+                            {
+                                return null;
+                            }
+
+                            options.Security.DepthStep(ref reader);
+                            var formatterResolver = options.Resolver;
+                            var length = reader.ReadArrayHeader();
+                            var result = new global::EltaRex.Shared.Messages.UpdateChunk();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 0:
+                                        result.Component = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 1:
+                                        result.Offset = reader.ReadInt64();
+                                        continue;
+                                    case 2:
+                                        result.Data = global::MessagePack.Internal.CodeGenHelpers.GetArrayFromNullableSequence(reader.ReadBytes());
+                                        continue;
+                                    case 3:
+                                        result.IsLast = reader.ReadBoolean();
+                                        continue;
+                                    case 4:
+                                        result.LatestVersion = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return result;
+                        }
+                    }
+
+                    /// <summary>
+                    /// Encodes UpdateDownloadRequest as a 1-element array: 0 Component.
+                    /// </summary>
+                    internal sealed class UpdateDownloadRequestFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::EltaRex.Shared.Messages.UpdateDownloadRequest>
+                    {
+
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.UpdateDownloadRequest value, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            var formatterResolver = options.Resolver;
+                            writer.WriteArrayHeader(1);
+                            formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Component, options);
+                        }
+
+                        public global::EltaRex.Shared.Messages.UpdateDownloadRequest Deserialize(ref MessagePackReader reader, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (reader.TryReadNil())
+                            {
+                                return null;
+                            }
+
+                            options.Security.DepthStep(ref reader);
+                            var formatterResolver = options.Resolver;
+                            var length = reader.ReadArrayHeader();
+                            var result = new global::EltaRex.Shared.Messages.UpdateDownloadRequest();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 0:
+                                        result.Component = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return result;
+                        }
+                    }
+
+                    /// <summary>
+                    /// Encodes UserAccountInfo as a 8-element array: 0 Name, 1 FullName, 2
+                    /// IsAdministrator, 3 Disabled, 4 PasswordRequired, 5 Sid, 6 HasPassword, 7
+                    /// HasPin.
+                    /// </summary>
+                    internal sealed class UserAccountInfoFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::EltaRex.Shared.Messages.UserAccountInfo>
+                    {
+
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.UserAccountInfo value, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            var formatterResolver = options.Resolver;
+                            writer.WriteArrayHeader(8);
+                            formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Name, options);
+                            formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.FullName, options);
+                            writer.Write(value.IsAdministrator);
+                            writer.Write(value.Disabled);
+                            writer.Write(value.PasswordRequired);
+                            formatterResolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Sid, options);
+                            formatterResolver.GetFormatterWithVerify<global::EltaRex.Shared.Messages.TriState>().Serialize(ref writer, value.HasPassword, options);
+                            formatterResolver.GetFormatterWithVerify<global::EltaRex.Shared.Messages.TriState>().Serialize(ref writer, value.HasPin, options);
+                        }
+
+                        public global::EltaRex.Shared.Messages.UserAccountInfo Deserialize(ref MessagePackReader reader, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (reader.TryReadNil())
+                            {
+                                return null;
+                            }
+
+                            options.Security.DepthStep(ref reader);
+                            var formatterResolver = options.Resolver;
+                            var length = reader.ReadArrayHeader();
+                            var result = new global::EltaRex.Shared.Messages.UserAccountInfo();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 0:
+                                        result.Name = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 1:
+                                        result.FullName = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 2:
+                                        result.IsAdministrator = reader.ReadBoolean();
+                                        continue;
+                                    case 3:
+                                        result.Disabled = reader.ReadBoolean();
+                                        continue;
+                                    case 4:
+                                        result.PasswordRequired = reader.ReadBoolean();
+                                        continue;
+                                    case 5:
+                                        result.Sid = formatterResolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 6:
+                                        result.HasPassword = formatterResolver.GetFormatterWithVerify<global::EltaRex.Shared.Messages.TriState>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 7:
+                                        result.HasPin = formatterResolver.GetFormatterWithVerify<global::EltaRex.Shared.Messages.TriState>().Deserialize(ref reader, options);
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return result;
+                        }
+                    }
+
+                    /// <summary>
+                    /// Encodes ViewerCommand as a 3-element array: 0 Active, 1 MonitorIndex, 2
+                    /// RequestKeyframe.
+                    /// </summary>
+                    internal sealed class ViewerCommandFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::EltaRex.Shared.Messages.ViewerCommand>
+                    {
+
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.ViewerCommand value, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            writer.WriteArrayHeader(3);
+                            writer.Write(value.Active);
+                            writer.Write(value.MonitorIndex);
+                            writer.Write(value.RequestKeyframe);
+                        }
+
+                        public global::EltaRex.Shared.Messages.ViewerCommand Deserialize(ref MessagePackReader reader, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (reader.TryReadNil())
+                            {
+                                return null;
+                            }
+
+                            options.Security.DepthStep(ref reader);
+                            var length = reader.ReadArrayHeader();
+                            var result = new global::EltaRex.Shared.Messages.ViewerCommand();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 0:
+                                        result.Active = reader.ReadBoolean();
+                                        continue;
+                                    case 1:
+                                        result.MonitorIndex = reader.ReadInt32();
+                                        continue;
+                                    case 2:
+                                        result.RequestKeyframe = reader.ReadBoolean();
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return result;
+                        }
+                    }
+
+                    internal sealed partial class WindowsUpdateScanFormatter : global::MessagePack.Formatters.IMessagePackFormatter<global::EltaRex.Shared.Messages.WindowsUpdateScan>
+                    {
+
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.WindowsUpdateScan value, global::MessagePack.MessagePackSerializerOptions options)
+                        {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            var formatterResolver = options.Resolver;
+                            writer.WriteArrayHeader(1);
+                            formatterResolver.GetFormatterWithVerify<global::System.Guid>().Serialize(ref writer, value.DeviceId, options);
+                        }
                     }
                 }
             }

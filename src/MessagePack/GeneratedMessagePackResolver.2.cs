@@ -861,6 +861,683 @@ namespace MessagePack {
                         }
                     }
 
+                    /// <summary>
+                    /// Hello is written as [ProtocolVersion, Role, ClientVersion].
+                    /// </summary>
+                    internal sealed class HelloFormatter : IMessagePackFormatter<global::EltaRex.Shared.Messages.Hello?> {
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.Hello value, MessagePackSerializerOptions options) {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            var resolver = options.Resolver;
+                            writer.WriteArrayHeader(3);
+                            writer.Write(value.ProtocolVersion);
+                            resolver.GetFormatterWithVerify<global::EltaRex.Shared.Models.EndpointRole>().Serialize(ref writer, value.Role, options);
+                            resolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.ClientVersion, options);
+                        }
+
+                        public global::EltaRex.Shared.Messages.Hello Deserialize(ref MessagePackReader reader, MessagePackSerializerOptions options) {
+                            if (reader.TryReadNil()) return null!;
+                            options.Security.DepthStep(ref reader);
+                            var resolver = options.Resolver;
+                            var length = reader.ReadArrayHeader();
+                            var ____result = new global::EltaRex.Shared.Messages.Hello();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 0:
+                                        ____result.ProtocolVersion = reader.ReadInt32();
+                                        continue;
+                                    case 1:
+                                        ____result.Role = resolver.GetFormatterWithVerify<global::EltaRex.Shared.Models.EndpointRole>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 2:
+                                        ____result.ClientVersion = resolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return ____result;
+                        }
+                    }
+
+                    /// <summary>
+                    /// InstalledProgram is written as [Name, Version, Publisher,
+                    /// InstallDateUnixMs].
+                    /// </summary>
+                    internal sealed class InstalledProgramFormatter : IMessagePackFormatter<global::EltaRex.Shared.Messages.InstalledProgram?> {
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.InstalledProgram value, MessagePackSerializerOptions options) {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            var resolver = options.Resolver;
+                            writer.WriteArrayHeader(4);
+                            resolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Name, options);
+                            resolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Version, options);
+                            resolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Publisher, options);
+                            resolver.GetFormatterWithVerify<long?>().Serialize(ref writer, value.InstallDateUnixMs, options);
+                        }
+
+                        public global::EltaRex.Shared.Messages.InstalledProgram Deserialize(ref MessagePackReader reader, MessagePackSerializerOptions options) {
+                            if (reader.TryReadNil()) return null!;
+                            options.Security.DepthStep(ref reader);
+                            var resolver = options.Resolver;
+                            var length = reader.ReadArrayHeader();
+                            var ____result = new global::EltaRex.Shared.Messages.InstalledProgram();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 0:
+                                        ____result.Name = resolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 1:
+                                        ____result.Version = resolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 2:
+                                        ____result.Publisher = resolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 3:
+                                        ____result.InstallDateUnixMs = resolver.GetFormatterWithVerify<long?>().Deserialize(ref reader, options);
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return ____result;
+                        }
+                    }
+
+                    /// <summary>
+                    /// KeyEvent is written as [VirtualKey, Down, Extended].
+                    /// </summary>
+                    internal sealed class KeyEventFormatter : IMessagePackFormatter<global::EltaRex.Shared.Messages.KeyEvent?> {
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.KeyEvent value, MessagePackSerializerOptions options) {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            writer.WriteArrayHeader(3);
+                            writer.Write(value.VirtualKey);
+                            writer.Write(value.Down);
+                            writer.Write(value.Extended);
+                        }
+
+                        public global::EltaRex.Shared.Messages.KeyEvent Deserialize(ref MessagePackReader reader, MessagePackSerializerOptions options) {
+                            if (reader.TryReadNil()) return null!;
+                            options.Security.DepthStep(ref reader);
+                            var length = reader.ReadArrayHeader();
+                            var ____result = new global::EltaRex.Shared.Messages.KeyEvent();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 0:
+                                        ____result.VirtualKey = reader.ReadInt32();
+                                        continue;
+                                    case 1:
+                                        ____result.Down = reader.ReadBoolean();
+                                        continue;
+                                    case 2:
+                                        ____result.Extended = reader.ReadBoolean();
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return ____result;
+                        }
+                    }
+
+                    /// <summary>
+                    /// MachineAudit is written as a 23-element array whose slots 0 to 3 are unused
+                    /// and written as nil, then [OsEdition, OsVersion, OsBuild, OsOutOfSupport,
+                    /// BiosVersion, BiosDateUnixMs, LastBootUnixMs, Domain, DomainJoined,
+                    /// Antivirus, Firewall, SecureBoot, Tpm, BitLocker, UpdatesLastInstalledUnixMs,
+                    /// PendingReboot, LocalAdministrators, WindowsHello, InstalledPrograms].
+                    /// </summary>
+                    internal sealed class MachineAuditFormatter : IMessagePackFormatter<global::EltaRex.Shared.Messages.MachineAudit?> {
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.MachineAudit value, MessagePackSerializerOptions options) {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            var resolver = options.Resolver;
+                            writer.WriteArrayHeader(23);
+                            writer.WriteNil();
+                            writer.WriteNil();
+                            writer.WriteNil();
+                            writer.WriteNil();
+                            resolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.OsEdition, options);
+                            resolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.OsVersion, options);
+                            resolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.OsBuild, options);
+                            writer.Write(value.OsOutOfSupport);
+                            resolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.BiosVersion, options);
+                            resolver.GetFormatterWithVerify<long?>().Serialize(ref writer, value.BiosDateUnixMs, options);
+                            resolver.GetFormatterWithVerify<long?>().Serialize(ref writer, value.LastBootUnixMs, options);
+                            resolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Domain, options);
+                            writer.Write(value.DomainJoined);
+                            resolver.GetFormatterWithVerify<System.Collections.Generic.List<global::EltaRex.Shared.Messages.AntivirusInfo>>().Serialize(ref writer, value.Antivirus, options);
+                            resolver.GetFormatterWithVerify<global::EltaRex.Shared.Messages.FirewallInfo>().Serialize(ref writer, value.Firewall, options);
+                            resolver.GetFormatterWithVerify<global::EltaRex.Shared.Messages.TriState>().Serialize(ref writer, value.SecureBoot, options);
+                            resolver.GetFormatterWithVerify<global::EltaRex.Shared.Messages.TpmInfo>().Serialize(ref writer, value.Tpm, options);
+                            resolver.GetFormatterWithVerify<System.Collections.Generic.List<global::EltaRex.Shared.Messages.BitLockerVolume>>().Serialize(ref writer, value.BitLocker, options);
+                            resolver.GetFormatterWithVerify<long?>().Serialize(ref writer, value.UpdatesLastInstalledUnixMs, options);
+                            writer.Write(value.PendingReboot);
+                            resolver.GetFormatterWithVerify<System.Collections.Generic.List<string>>().Serialize(ref writer, value.LocalAdministrators, options);
+                            resolver.GetFormatterWithVerify<global::EltaRex.Shared.Messages.TriState>().Serialize(ref writer, value.WindowsHello, options);
+                            resolver.GetFormatterWithVerify<System.Collections.Generic.List<global::EltaRex.Shared.Messages.InstalledProgram>>().Serialize(ref writer, value.InstalledPrograms, options);
+                        }
+
+                        public global::EltaRex.Shared.Messages.MachineAudit Deserialize(ref MessagePackReader reader, MessagePackSerializerOptions options) {
+                            if (reader.TryReadNil()) return null!;
+                            options.Security.DepthStep(ref reader);
+                            var resolver = options.Resolver;
+                            var length = reader.ReadArrayHeader();
+                            var ____result = new global::EltaRex.Shared.Messages.MachineAudit();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 4:
+                                        ____result.OsEdition = resolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 5:
+                                        ____result.OsVersion = resolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 6:
+                                        ____result.OsBuild = resolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 7:
+                                        ____result.OsOutOfSupport = reader.ReadBoolean();
+                                        continue;
+                                    case 8:
+                                        ____result.BiosVersion = resolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 9:
+                                        ____result.BiosDateUnixMs = resolver.GetFormatterWithVerify<long?>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 10:
+                                        ____result.LastBootUnixMs = resolver.GetFormatterWithVerify<long?>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 11:
+                                        ____result.Domain = resolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 12:
+                                        ____result.DomainJoined = reader.ReadBoolean();
+                                        continue;
+                                    case 13:
+                                        ____result.Antivirus = resolver.GetFormatterWithVerify<System.Collections.Generic.List<global::EltaRex.Shared.Messages.AntivirusInfo>>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 14:
+                                        ____result.Firewall = resolver.GetFormatterWithVerify<global::EltaRex.Shared.Messages.FirewallInfo>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 15:
+                                        ____result.SecureBoot = resolver.GetFormatterWithVerify<global::EltaRex.Shared.Messages.TriState>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 16:
+                                        ____result.Tpm = resolver.GetFormatterWithVerify<global::EltaRex.Shared.Messages.TpmInfo>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 17:
+                                        ____result.BitLocker = resolver.GetFormatterWithVerify<System.Collections.Generic.List<global::EltaRex.Shared.Messages.BitLockerVolume>>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 18:
+                                        ____result.UpdatesLastInstalledUnixMs = resolver.GetFormatterWithVerify<long?>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 19:
+                                        ____result.PendingReboot = reader.ReadBoolean();
+                                        continue;
+                                    case 20:
+                                        ____result.LocalAdministrators = resolver.GetFormatterWithVerify<System.Collections.Generic.List<string>>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 21:
+                                        ____result.WindowsHello = resolver.GetFormatterWithVerify<global::EltaRex.Shared.Messages.TriState>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 22:
+                                        ____result.InstalledPrograms = resolver.GetFormatterWithVerify<System.Collections.Generic.List<global::EltaRex.Shared.Messages.InstalledProgram>>().Deserialize(ref reader, options);
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return ____result;
+                        }
+                    }
+
+                    /// <summary>
+                    /// MonitorDesc is written as [Index, Width, Height, IsPrimary, Label].
+                    /// </summary>
+                    internal sealed class MonitorDescFormatter : IMessagePackFormatter<global::EltaRex.Shared.Messages.MonitorDesc?> {
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.MonitorDesc value, MessagePackSerializerOptions options) {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            var resolver = options.Resolver;
+                            writer.WriteArrayHeader(5);
+                            writer.Write(value.Index);
+                            writer.Write(value.Width);
+                            writer.Write(value.Height);
+                            writer.Write(value.IsPrimary);
+                            resolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Label, options);
+                        }
+
+                        public global::EltaRex.Shared.Messages.MonitorDesc Deserialize(ref MessagePackReader reader, MessagePackSerializerOptions options) {
+                            if (reader.TryReadNil()) return null!;
+                            options.Security.DepthStep(ref reader);
+                            var resolver = options.Resolver;
+                            var length = reader.ReadArrayHeader();
+                            var ____result = new global::EltaRex.Shared.Messages.MonitorDesc();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 0:
+                                        ____result.Index = reader.ReadInt32();
+                                        continue;
+                                    case 1:
+                                        ____result.Width = reader.ReadInt32();
+                                        continue;
+                                    case 2:
+                                        ____result.Height = reader.ReadInt32();
+                                        continue;
+                                    case 3:
+                                        ____result.IsPrimary = reader.ReadBoolean();
+                                        continue;
+                                    case 4:
+                                        ____result.Label = resolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return ____result;
+                        }
+                    }
+
+                    /// <summary>
+                    /// MouseEvent is written as [MonitorIndex, X, Y, Action, Button, WheelDelta].
+                    /// </summary>
+                    internal sealed class MouseEventFormatter : IMessagePackFormatter<global::EltaRex.Shared.Messages.MouseEvent?> {
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.MouseEvent value, MessagePackSerializerOptions options) {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            var resolver = options.Resolver;
+                            writer.WriteArrayHeader(6);
+                            writer.Write(value.MonitorIndex);
+                            writer.Write(value.X);
+                            writer.Write(value.Y);
+                            resolver.GetFormatterWithVerify<global::EltaRex.Shared.Models.MouseAction>().Serialize(ref writer, value.Action, options);
+                            resolver.GetFormatterWithVerify<global::EltaRex.Shared.Models.MouseButtonKind>().Serialize(ref writer, value.Button, options);
+                            writer.Write(value.WheelDelta);
+                        }
+
+                        public global::EltaRex.Shared.Messages.MouseEvent Deserialize(ref MessagePackReader reader, MessagePackSerializerOptions options) {
+                            if (reader.TryReadNil()) return null!;
+                            options.Security.DepthStep(ref reader);
+                            var resolver = options.Resolver;
+                            var length = reader.ReadArrayHeader();
+                            var ____result = new global::EltaRex.Shared.Messages.MouseEvent();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 0:
+                                        ____result.MonitorIndex = reader.ReadInt32();
+                                        continue;
+                                    case 1:
+                                        ____result.X = reader.ReadDouble();
+                                        continue;
+                                    case 2:
+                                        ____result.Y = reader.ReadDouble();
+                                        continue;
+                                    case 3:
+                                        ____result.Action = resolver.GetFormatterWithVerify<global::EltaRex.Shared.Models.MouseAction>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 4:
+                                        ____result.Button = resolver.GetFormatterWithVerify<global::EltaRex.Shared.Models.MouseButtonKind>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 5:
+                                        ____result.WheelDelta = reader.ReadInt32();
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return ____result;
+                        }
+                    }
+
+                    /// <summary>
+                    /// PhysicalDiskInfo is written as [Model, MediaType, SizeBytes, Health,
+                    /// LifeRemainingPercent, TemperatureC, PowerOnHours, FailurePredicted].
+                    /// </summary>
+                    internal sealed class PhysicalDiskInfoFormatter : IMessagePackFormatter<global::EltaRex.Shared.Messages.PhysicalDiskInfo?> {
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.PhysicalDiskInfo value, MessagePackSerializerOptions options) {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            var resolver = options.Resolver;
+                            writer.WriteArrayHeader(8);
+                            resolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Model, options);
+                            resolver.GetFormatterWithVerify<global::EltaRex.Shared.Models.DriveMediaType>().Serialize(ref writer, value.MediaType, options);
+                            writer.Write(value.SizeBytes);
+                            resolver.GetFormatterWithVerify<global::EltaRex.Shared.Models.DriveHealth>().Serialize(ref writer, value.Health, options);
+                            writer.Write(value.LifeRemainingPercent);
+                            writer.Write(value.TemperatureC);
+                            writer.Write(value.PowerOnHours);
+                            writer.Write(value.FailurePredicted);
+                        }
+
+                        public global::EltaRex.Shared.Messages.PhysicalDiskInfo Deserialize(ref MessagePackReader reader, MessagePackSerializerOptions options) {
+                            if (reader.TryReadNil()) return null!;
+                            options.Security.DepthStep(ref reader);
+                            var resolver = options.Resolver;
+                            var length = reader.ReadArrayHeader();
+                            var ____result = new global::EltaRex.Shared.Messages.PhysicalDiskInfo();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 0:
+                                        ____result.Model = resolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 1:
+                                        ____result.MediaType = resolver.GetFormatterWithVerify<global::EltaRex.Shared.Models.DriveMediaType>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 2:
+                                        ____result.SizeBytes = reader.ReadInt64();
+                                        continue;
+                                    case 3:
+                                        ____result.Health = resolver.GetFormatterWithVerify<global::EltaRex.Shared.Models.DriveHealth>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 4:
+                                        ____result.LifeRemainingPercent = reader.ReadInt32();
+                                        continue;
+                                    case 5:
+                                        ____result.TemperatureC = reader.ReadInt32();
+                                        continue;
+                                    case 6:
+                                        ____result.PowerOnHours = reader.ReadInt64();
+                                        continue;
+                                    case 7:
+                                        ____result.FailurePredicted = reader.ReadBoolean();
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return ____result;
+                        }
+                    }
+
+                    /// <summary>
+                    /// PresenceUpdate is written as [DeviceId, Online, LastSeenUnixMs, Device].
+                    /// </summary>
+                    internal sealed class PresenceUpdateFormatter : IMessagePackFormatter<global::EltaRex.Shared.Messages.PresenceUpdate?> {
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.PresenceUpdate value, MessagePackSerializerOptions options) {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            var resolver = options.Resolver;
+                            writer.WriteArrayHeader(4);
+                            resolver.GetFormatterWithVerify<global::System.Guid>().Serialize(ref writer, value.DeviceId, options);
+                            writer.Write(value.Online);
+                            writer.Write(value.LastSeenUnixMs);
+                            resolver.GetFormatterWithVerify<global::EltaRex.Shared.Messages.DeviceInfo>().Serialize(ref writer, value.Device, options);
+                        }
+
+                        public global::EltaRex.Shared.Messages.PresenceUpdate Deserialize(ref MessagePackReader reader, MessagePackSerializerOptions options) {
+                            if (reader.TryReadNil()) return null!;
+                            options.Security.DepthStep(ref reader);
+                            var resolver = options.Resolver;
+                            var length = reader.ReadArrayHeader();
+                            var ____result = new global::EltaRex.Shared.Messages.PresenceUpdate();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 0:
+                                        ____result.DeviceId = resolver.GetFormatterWithVerify<global::System.Guid>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 1:
+                                        ____result.Online = reader.ReadBoolean();
+                                        continue;
+                                    case 2:
+                                        ____result.LastSeenUnixMs = reader.ReadInt64();
+                                        continue;
+                                    case 3:
+                                        ____result.Device = resolver.GetFormatterWithVerify<global::EltaRex.Shared.Messages.DeviceInfo>().Deserialize(ref reader, options);
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return ____result;
+                        }
+                    }
+
+                    /// <summary>
+                    /// ProcessorInfo is written as [Name, Manufacturer, PhysicalCores,
+                    /// LogicalCores, MaxClockMhz, EstimatedReleaseYear, ApproxAgeYears].
+                    /// </summary>
+                    internal sealed class ProcessorInfoFormatter : IMessagePackFormatter<global::EltaRex.Shared.Messages.ProcessorInfo?> {
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.ProcessorInfo value, MessagePackSerializerOptions options) {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            var resolver = options.Resolver;
+                            writer.WriteArrayHeader(7);
+                            resolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Name, options);
+                            resolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Manufacturer, options);
+                            writer.Write(value.PhysicalCores);
+                            writer.Write(value.LogicalCores);
+                            writer.Write(value.MaxClockMhz);
+                            resolver.GetFormatterWithVerify<int?>().Serialize(ref writer, value.EstimatedReleaseYear, options);
+                            resolver.GetFormatterWithVerify<double?>().Serialize(ref writer, value.ApproxAgeYears, options);
+                        }
+
+                        public global::EltaRex.Shared.Messages.ProcessorInfo Deserialize(ref MessagePackReader reader, MessagePackSerializerOptions options) {
+                            if (reader.TryReadNil()) return null!;
+                            options.Security.DepthStep(ref reader);
+                            var resolver = options.Resolver;
+                            var length = reader.ReadArrayHeader();
+                            var ____result = new global::EltaRex.Shared.Messages.ProcessorInfo();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 0:
+                                        ____result.Name = resolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 1:
+                                        ____result.Manufacturer = resolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 2:
+                                        ____result.PhysicalCores = reader.ReadInt32();
+                                        continue;
+                                    case 3:
+                                        ____result.LogicalCores = reader.ReadInt32();
+                                        continue;
+                                    case 4:
+                                        ____result.MaxClockMhz = reader.ReadInt32();
+                                        continue;
+                                    case 5:
+                                        ____result.EstimatedReleaseYear = resolver.GetFormatterWithVerify<int?>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 6:
+                                        ____result.ApproxAgeYears = resolver.GetFormatterWithVerify<double?>().Deserialize(ref reader, options);
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return ____result;
+                        }
+                    }
+
+                    /// <summary>
+                    /// PushUpdateToAllAgents is written as [Component].
+                    /// </summary>
+                    internal sealed class PushUpdateToAllAgentsFormatter : IMessagePackFormatter<global::EltaRex.Shared.Messages.PushUpdateToAllAgents?> {
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.PushUpdateToAllAgents value, MessagePackSerializerOptions options) {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            var resolver = options.Resolver;
+                            writer.WriteArrayHeader(1);
+                            resolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Component, options);
+                        }
+
+                        public global::EltaRex.Shared.Messages.PushUpdateToAllAgents Deserialize(ref MessagePackReader reader, MessagePackSerializerOptions options) {
+                            if (reader.TryReadNil()) return null!;
+                            options.Security.DepthStep(ref reader);
+                            var resolver = options.Resolver;
+                            var length = reader.ReadArrayHeader();
+                            var ____result = new global::EltaRex.Shared.Messages.PushUpdateToAllAgents();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 0:
+                                        ____result.Component = resolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return ____result;
+                        }
+                    }
+
+                    /// <summary>
+                    /// RemoteLogin is written as [DeviceId, Username, Password, Domain,
+                    /// TechnicianName].
+                    /// </summary>
+                    internal sealed class RemoteLoginFormatter : IMessagePackFormatter<global::EltaRex.Shared.Messages.RemoteLogin?> {
+                        public void Serialize(ref MessagePackWriter writer, global::EltaRex.Shared.Messages.RemoteLogin value, MessagePackSerializerOptions options) {
+                            if (value == null)
+                            {
+                                writer.WriteNil();
+                                return;
+                            }
+
+                            var resolver = options.Resolver;
+                            writer.WriteArrayHeader(5);
+                            resolver.GetFormatterWithVerify<global::System.Guid>().Serialize(ref writer, value.DeviceId, options);
+                            resolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Username, options);
+                            resolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Password, options);
+                            resolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.Domain, options);
+                            resolver.GetFormatterWithVerify<string>().Serialize(ref writer, value.TechnicianName, options);
+                        }
+
+                        public global::EltaRex.Shared.Messages.RemoteLogin Deserialize(ref MessagePackReader reader, MessagePackSerializerOptions options) {
+                            if (reader.TryReadNil()) return null!;
+                            options.Security.DepthStep(ref reader);
+                            var resolver = options.Resolver;
+                            var length = reader.ReadArrayHeader();
+                            var ____result = new global::EltaRex.Shared.Messages.RemoteLogin();
+
+                            for (int i = 0; i < length; i++)
+                            {
+                                switch (i)
+                                {
+                                    case 0:
+                                        ____result.DeviceId = resolver.GetFormatterWithVerify<global::System.Guid>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 1:
+                                        ____result.Username = resolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 2:
+                                        ____result.Password = resolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 3:
+                                        ____result.Domain = resolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    case 4:
+                                        ____result.TechnicianName = resolver.GetFormatterWithVerify<string>().Deserialize(ref reader, options);
+                                        continue;
+                                    default:
+                                        reader.Skip();
+                                        continue;
+                                }
+                            }
+
+                            reader.Depth--;
+                            return ____result;
+                        }
+                    }
+
                 }
 
             }

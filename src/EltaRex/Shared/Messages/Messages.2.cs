@@ -233,8 +233,11 @@ public sealed class TpmInfo
     [Key(1)]
     public TriState Enabled { get; set; }
 
+    /// <summary>
+    /// Defaults to "unknown" when the version could not be read.
+    /// </summary>
     [Key(2)]
-    public string? SpecVersion { get; set; }
+    public string? SpecVersion { get; set; } = "unknown"; // e.g. "2.0" or "1.2"
 }
 
 [MessagePackObject]

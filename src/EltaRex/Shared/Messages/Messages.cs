@@ -51,9 +51,9 @@ namespace EltaRex.Shared.Messages
     }
 
     [MessagePackObject(keyAsPropertyName: true)]
-    public class Devices(List<Device> devices)
+    public class Devices(List<DeviceInfo> devices)
     {
-        public List<Device> Items { get; } = devices;
+        public List<DeviceInfo> Items { get; } = devices;
     }
 
     // New messages for client software update negotiation
@@ -61,96 +61,8 @@ namespace EltaRex.Shared.Messages
     public class RequestNewScreecastId;
 
     /// <summary>
-    /// Size and Sha256 let the receiver check the assembled chunks before use.
-    /// </summary>
-    [MessagePackObject]
-    public class UpdateAvailable
-    {
-        [Key(0)] public string Component { get; set; } = string.Empty;
-        [Key(1)] public string LatestVersion { get; set; } = string.Empty;
-        [Key(2)] public bool IsNewer { get; set; }
-        [Key(3)] public long Size { get; set; }
-        [Key(4)] public string Sha256 { get; set; } = string.Empty;
-    }
-
-    [MessagePackObject]
-    public class UpdateCheck
-    {
-        /// <summary>
-        /// Key 1 is declared before key 0; order on the wire follows key numbers, not declaration.
-        /// </summary>
-        [Key(1)] public string CurrentVersion { get; set; } = string.Empty;
-        [Key(0)] public string? Component { get; set; } // "apk" | "agent"
-    }
-
-    [MessagePackObject]
-    public class UpdateDownloadRequest
-    {
-        [Key(0)] public string Component { get; set; } = string.Empty;
-    }
-
-    [MessagePackObject]
-    public class UpdateAgentNow
-    {
-        [Key(0)] public Guid DeviceId { get; set; }
-    }
-
-    // Terminal / Shell Messages
-    [MessagePackObject]
-    public class ShellStart
-    {
-        [Key(0)] public Guid DeviceId { get; set; }
-        [Key(1)] public Guid ShellId { get; set; }
-        [Key(2)] public string Shell { get; set; } = string.Empty;
-        [Key(3)] public string TechnicianName { get; set; } = string.Empty;
-    }
-
-    [MessagePackObject]
-    public class ShellOutput
-    {
-        /// <summary>
-        /// Output is matched to its session only by ShellId.
-        /// </summary>
-        [Key(0)] public Guid ShellId { get; set; }
-        [Key(1)] public string Data { get; set; } = string.Empty;
-    }
-
-    [MessagePackObject]
-    public class WindowsUpdateScan
-    {
-        [Key(0)] public Guid DeviceId { get; set; }
-    }
-
-    /// <summary>
     /// Records with positional parameters still need integer keys for array format.
     /// </summary>
     [MessagePackObject]
     public record AuthenticationHeader(string Header);
-
-    // --- Security & Account Management DTOs ---
-
-    [MessagePackObject]
-    public record UserAccountInfo
-    {
-        [Key(0)] public string Name { get; set; } = string.Empty;
-        [Key(1)] public string FullName { get; set; } = string.Empty;
-        [Key(2)] public bool IsAdministrator { get; set; }
-        [Key(3)] public bool Disabled { get; set; }
-        [Key(4)] public bool PasswordRequired { get; set; }
-        [Key(5)] public string? Sid { get; set; }
-        // Offline/policy flags: explicitly indicate whether an account has a real login password or PIN.
-        [Key(6)] public TriState HasPassword { get; set; } = TriState.Unknown;
-        [Key(7)] public TriState HasPin { get; set; } = TriState.Unknown;
-    }
-
-    [MessagePackObject]
-    public record TpmInfo
-    {
-        [Key(0)] public bool Present { get; set; }
-        [Key(1)] public TriState Enabled { get; set; } = TriState.Unknown;
-        /// <summary>
-        /// Defaults to "unknown" when the version could not be read.
-        /// </summary>
-        [Key(2)] public string SpecVersion { get; set; } = "unknown"; // e.g. "2.0" or "1.2"
-    }
 }

@@ -9,7 +9,7 @@ namespace EltaRex.Shared.Messages;
 /// Key(0) must stay in step with the index-0 case in WindowsUpdateScanFormatter.
 /// </summary>
 [MessagePackObject]
-public sealed class WindowsUpdateScan
+public sealed partial class WindowsUpdateScan
 {
     [Key(0)]
     public Guid DeviceId { get; set; }
