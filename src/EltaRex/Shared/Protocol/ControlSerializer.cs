@@ -1,5 +1,6 @@
 using System;
 using MessagePack;
+using MessagePack.Resolvers;
 
 namespace EltaRex.Shared.Protocol;
 
@@ -14,7 +15,9 @@ public static class ControlSerializer
     /// (MessagePackSecurity.UntrustedData).
     /// </summary>
     public static readonly MessagePackSerializerOptions Options =
-        MessagePackSerializerOptions.Standard.WithSecurity(MessagePackSecurity.UntrustedData);
+        MessagePackSerializerOptions.Standard
+            .WithResolver(CompositeResolver.Create(GeneratedMessagePackResolver.Instance, StandardResolver.Instance))
+            .WithSecurity(MessagePackSecurity.UntrustedData);
 
     /// <summary>
     /// Serializes by the runtime type, so subclass members are written, not just the interface's.
