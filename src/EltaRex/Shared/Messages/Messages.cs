@@ -51,9 +51,9 @@ namespace EltaRex.Shared.Messages
     }
 
     [MessagePackObject(keyAsPropertyName: true)]
-    public class Devices(List<DeviceInfo> devices)
+    public class Devices(List<DeviceInfo> items)
     {
-        public List<DeviceInfo> Items { get; } = devices;
+        public List<DeviceInfo> Items { get; } = items;
     }
 
     // New messages for client software update negotiation
@@ -64,5 +64,5 @@ namespace EltaRex.Shared.Messages
     /// Records with positional parameters still need integer keys for array format.
     /// </summary>
     [MessagePackObject]
-    public record AuthenticationHeader(string Header);
+    public record AuthenticationHeader([property: Key(0)] string Header);
 }
