@@ -37,6 +37,24 @@ public class TransportTests
     }
 
     [Fact]
+    public async Task Disposing_fails_a_blocked_send_and_the_send_waiting_behind_it()
+    {
+        var (a, unread) = await ConnectedPairAsync();
+        using var _ = unread;
+        var sender = new MessageConnection(a);
+        var big = new Frame(MessageType.ChatMessage, new byte[15_000_000]);
+
+        var holder = sender.SendFrameAsync(big).AsTask();
+        var waiting = sender.SendFrameAsync(big).AsTask();
+        Assert.False(holder.IsCompleted);
+        await sender.DisposeAsync().AsTask().WaitAsync(TimeSpan.FromSeconds(10));
+
+        await Task.WhenAny(Task.WhenAll(holder, waiting), Task.Delay(TimeSpan.FromSeconds(10)));
+        Assert.True(holder.IsFaulted);
+        Assert.True(waiting.IsFaulted);
+    }
+
+    [Fact]
     public async Task Dev_certificate_is_reused_and_pinned_clients_connect()
     {
         var pfx = Path.Combine(Path.GetTempPath(), $"eltarex-{Guid.NewGuid():N}", "dev.pfx");

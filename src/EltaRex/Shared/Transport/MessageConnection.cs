@@ -54,7 +54,9 @@ public sealed class MessageConnection : IAsyncDisposable
         if (Interlocked.Exchange(ref _disposed, 1) != 0) return;
         try { await _stream.DisposeAsync().ConfigureAwait(false); }
         catch { /* swallow on dispose */ }
-        // A send still waiting on the lock after this point gets ObjectDisposedException.
+        // The closed stream fails a send in progress; taking the lock lets it and any send already
+        // waiting release before the lock goes. A later send gets ObjectDisposedException.
+        await _writeLock.WaitAsync().ConfigureAwait(false);
         _writeLock.Dispose();
     }
 }
