@@ -33,7 +33,7 @@ namespace EltaRex.Shared.Messages
         /// <summary>
         /// Property-name keys mean renaming any member changes the wire format.
         /// </summary>
-        public Guid DeviceId { get; set; } // New: Device ID
+        public Guid DeviceId { get; set; }
         public bool RequestAccess { get; set; }
         public bool CreateDevice { get; set; }
         public string TechnicianName { get; set; }
@@ -56,7 +56,6 @@ namespace EltaRex.Shared.Messages
         public List<DeviceInfo> Items { get; } = items;
     }
 
-    // New messages for client software update negotiation
     [MessagePackObject(keyAsPropertyName: true)]
     public class RequestNewScreecastId;
 

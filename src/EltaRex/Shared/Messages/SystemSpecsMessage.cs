@@ -23,12 +23,12 @@ public sealed class ProcessorInfo
     [Key(3)]
     public int LogicalCores { get; set; }
 
-    // [b1.4.2.43] CPU clock speed (MHz). Older CPUs max out at a few hundred MHz,
+    // CPU clock speed (MHz). Older CPUs max out at a few hundred MHz,
     // modern ones are multi-GHz — useful age signal alongside the year estimate.
     [Key(4)]
     public int MaxClockMhz { get; set; }
 
-    // [b1.4.2.43] Rough release year derived from the CPU model string. Best-effort,
+    // Rough release year derived from the CPU model string. Best-effort,
     // null when the model couldn't be matched. ApproxAgeYears is derived from it.
     [Key(5)]
     public int? EstimatedReleaseYear { get; set; }
@@ -75,7 +75,7 @@ public sealed class PhysicalDiskInfo
     [Key(3)]
     public DriveHealth Health { get; set; }
 
-    // [b1.4.2.41] SMART attributes via MSFT_StorageReliabilityCounter. -1 = unavailable.
+    // SMART attributes via MSFT_StorageReliabilityCounter. -1 = unavailable.
     [Key(4)]
     public int LifeRemainingPercent { get; set; } = -1;
 
@@ -91,7 +91,7 @@ public sealed class PhysicalDiskInfo
     [Key(6)]
     public long PowerOnHours { get; set; } = -1;
 
-    // [b1.4.2.50] True when the Windows disk health evaluation reports the drive is
+    // True when the Windows disk health evaluation reports the drive is
     // predicted to fail — surfaced as a warning in the viewer.
     [Key(7)]
     public bool FailurePredicted { get; set; }
@@ -112,7 +112,7 @@ public sealed class SystemSpecs
     [Key(2)]
     public List<StorageDrive> Drives { get; set; } = new();
 
-    // [b1.4.2.36] Physical disks with SMART health, queried via MSFT_PhysicalDisk.
+    // Physical disks with SMART health, queried via MSFT_PhysicalDisk.
     [Key(3)]
     public List<PhysicalDiskInfo> PhysicalDisks { get; set; } = new();
 }
