@@ -390,7 +390,7 @@ public sealed class Hello : IControlMessage
     /// against the versions it supports.
     /// </summary>
     [Key(0)]
-    public int ProtocolVersion { get; set; } = 1;
+    public int ProtocolVersion { get; set; } = ProtocolConstants.ProtocolVersion;
 
     [Key(1)]
     public EndpointRole Role { get; set; }

@@ -79,7 +79,7 @@ public static class DirectConnect
         if (!IPAddress.TryParse(host, out var ip))
             return false;
         // Port 0 and anything above 65535 are rejected, matching what BuildCandidates accepts.
-        if (!int.TryParse(candidate.Substring(colon + 1).Trim(), out var p) || p <= 0 || p > 65535)
+        if (!int.TryParse(candidate.Substring(colon + 1).Trim(), out var p) || p <= 0 || p > IPEndPoint.MaxPort)
             return false;
 
         address = ip;
@@ -92,7 +92,7 @@ public static class DirectConnect
     /// </summary>
     private static void Add(List<string> list, string? ip, int port)
     {
-        if (port <= 0 || port > 65535)
+        if (port <= 0 || port > IPEndPoint.MaxPort)
             return;
         if (string.IsNullOrWhiteSpace(ip))
             return;

@@ -16,12 +16,12 @@ public static class FrameCodec
     /// <summary>
     /// 1 type byte plus 16 session-id bytes; the length prefix counts these plus the payload.
     /// </summary>
-    private const int HeaderBytes = 17;
+    private const int HeaderBytes = ProtocolConstants.HeaderSize;
     /// <summary>
     /// 16 MiB cap on the body, checked on both write and read, so a peer cannot force a huge
     /// allocation.
     /// </summary>
-    private const int MaxBodyBytes = 16 * 1024 * 1024;
+    private const int MaxBodyBytes = ProtocolConstants.MaxFrameBodySize;
 
     public static async ValueTask WriteAsync(Stream stream, Frame frame, CancellationToken ct = default)
     {
@@ -32,17 +32,17 @@ public static class FrameCodec
             throw new ProtocolException($"Frame body {bodyLen} exceeds maximum {MaxBodyBytes}.");
 
         // After the cap check, the total is at most 16 MiB + 4, which fits in an int.
-        var total = 4 + (int)bodyLen; // 4-byte length prefix + body
+        var total = ProtocolConstants.LengthPrefixSize + (int)bodyLen;
         var buf = new byte[total];
         int offset = 0;
 
-        BinaryPrimitives.WriteUInt32BigEndian(buf.AsSpan(offset, 4), (uint)bodyLen);
-        offset += 4;
+        BinaryPrimitives.WriteUInt32BigEndian(buf.AsSpan(offset, ProtocolConstants.LengthPrefixSize), (uint)bodyLen);
+        offset += ProtocolConstants.LengthPrefixSize;
         buf[offset++] = (byte)frame.Type;
         // Guid byte order here matches the Guid(ReadOnlySpan) read below, so the id round-trips.
-        if (!frame.SessionId.TryWriteBytes(buf.AsSpan(offset, 16)))
+        if (!frame.SessionId.TryWriteBytes(buf.AsSpan(offset, ProtocolConstants.SessionIdSize)))
             throw new ProtocolException("Failed to write session id.");
-        offset += 16;
+        offset += ProtocolConstants.SessionIdSize;
         frame.Payload.Span.CopyTo(buf.AsSpan(offset));
 
         // One write of the whole frame, so a lock around this call keeps frames whole.
@@ -52,7 +52,7 @@ public static class FrameCodec
 
     public static async ValueTask<Frame?> ReadAsync(Stream stream, CancellationToken ct = default)
     {
-        var prefix = new byte[4];
+        var prefix = new byte[ProtocolConstants.LengthPrefixSize];
         // EOF before any prefix byte is a clean close; EOF after part of the prefix throws.
         var read = await ReadAtLeastAsync(stream, prefix, allowEofAtStart: true, ct).ConfigureAwait(false);
         if (read == 0)
@@ -71,7 +71,7 @@ public static class FrameCodec
         await ReadAtLeastAsync(stream, body, allowEofAtStart: false, ct).ConfigureAwait(false);
 
         var type = (MessageType)body[0];
-        var sessionId = new Guid(body.AsSpan(1, 16));
+        var sessionId = new Guid(body.AsSpan(ProtocolConstants.TypeSize, ProtocolConstants.SessionIdSize));
         var payloadLen = (int)bodyLen - HeaderBytes;
         var payload = new byte[payloadLen];
         Array.Copy(body, HeaderBytes, payload, 0, payloadLen);
